@@ -78,7 +78,7 @@ public class GameManager : MonoBehaviour
 
     public void StartGameDesdeMenu()
     {
-        Object.DontDestroyOnLoad(GameObject.Find("CanvasEnJuego"));
+        Object.DontDestroyOnLoad(juegoCanvas.gameObject);
         Object.DontDestroyOnLoad(GameObject.Find("Sonidos"));
         Object.DontDestroyOnLoad(GameObject.Find("TODO"));
 
