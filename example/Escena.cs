@@ -112,7 +112,7 @@ public static class Escena
         Collider(killTrigger, true);
 
         Nuevo("OndaMarina1", y: -2).AddComponent<OndaMarina1>().velocidad = 2;
-        Nuevo("OndaMarina2", x: 5, y: -2).AddComponent<OndaMarina2>().velocidad = 2;
+        Nuevo("OndaMarina2", y: -2).AddComponent<OndaMarina2>().velocidad = 2;
         Nuevo("Piedras1", y: -5).AddComponent<Piedras1>().velocidad = 2;
         Nuevo("Piedras2", x: 3, y: -5).AddComponent<Piedras2>().velocidad = 2;
     }
