@@ -71,7 +71,7 @@ public static class Escena
         jugador.AddComponent<AudioSource>();
         jugador.AddComponent<TriggerPlataformas>();
 
-        var camara = Nuevo("Camera", x: 0.04f, y: 0.97f);
+        var camara = Nuevo("Camera");
         camara.transform.position = new Vector3(0.04f, 0.97f, -10f);
         camara.AddComponent<FollowCamera>().Target = jugador.transform;
         Nuevo("Ads").AddComponent<GoogleMobileAdsDemoScript>();
