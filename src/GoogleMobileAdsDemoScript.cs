@@ -26,6 +26,17 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
         // the first death.
         RequestRewardedVideo();
     }
+    void OnDestroy()
+    {
+        // The ad is one for the whole app: a destroyed copy takes its handlers off it.
+        rewardBasedVideo.OnAdLoaded -= HandleRewardBasedVideoLoaded;
+        rewardBasedVideo.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+        rewardBasedVideo.OnAdOpening -= HandleRewardBasedVideoOpened;
+        rewardBasedVideo.OnAdStarted -= HandleRewardBasedVideoStarted;
+        rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
+        rewardBasedVideo.OnAdLeavingApplication -= HandleRewardBasedVideoLeftApplication;
+    }
     public void RequestRewardedVideo()
     {
         // The ad unit id is sent as it stands; it has to be a real unit for any ad to load.

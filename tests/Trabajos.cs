@@ -284,7 +284,11 @@ public class Trabajos
     {
         EnJuego();
         for (int i = 0; i < 5; i++) Jugar("TODO restarVidas");
+        var log = new StringWriter();
+        Console.SetError(log);
         Jugar("wait 0.1", "Ads mostrarPubli");
+        // Scene 0's ad script is gone with the load: only scene 1's handles the video.
+        Assert.Single(log.ToString().Split('\n'), l => l.StartsWith("HandleRewardBasedVideoOpened"));
         Assert.Equal(5, TODO.sharedInstance.vidas);
         Assert.Equal("CanvasEnJuego", Programa.Pantallas());
         Jugar("TODO restarVidas", "Ads mostrarPubli");
