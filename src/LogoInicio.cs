@@ -7,6 +7,7 @@ public class LogoInicio : MonoBehaviour
 
 {
     private Canvas imagenLogo;
+    private float tiempoLogo;
     void Awake()
     {
             imagenLogo = GetComponent<Canvas>();
@@ -16,10 +17,11 @@ public class LogoInicio : MonoBehaviour
     }
     void Update()
     {
-        // The 0.2 s window makes cargarCaratula run on every frame within it, not just once, and
-        // it is measured from app start, not scene load.
-        if (Time.time > 5f && Time.time < 5.2f)
+        // Counts only while the logo is shown, and starts again for the next time it is shown.
+        tiempoLogo += Time.deltaTime;
+        if (tiempoLogo > 5f)
         {
+            tiempoLogo = 0f;
             GameManager.sharedInstance.cargarCaratula();
         }
     }
