@@ -26,6 +26,7 @@ public class PlayerController : MonoBehaviour
     private Vector3 startPosition;
     private BoxCollider2D coll;
     private CapsuleCollider2D collCapsule;
+    private Collider2D pezTocado;
     private Touch primerDedo;
     public bool segundoToqueEstaApretado;
     public bool primerToqueEstaApretado;
@@ -237,9 +238,9 @@ public class PlayerController : MonoBehaviour
         rbdy.WakeUp();
         rbdy.isKinematic = false;
         animator.SetBool("isAlive", true);
-        if (GameObject.FindWithTag("Pez") != null)
+        if (pezTocado != null)
         {
-            GameObject.FindWithTag("Pez").GetComponent<Collider2D>().enabled = true;
+            pezTocado.enabled = true;
         }
     }
     #endregion
@@ -317,7 +318,8 @@ public class PlayerController : MonoBehaviour
             rbdy.isKinematic = true;
             // The fish's collider is turned off so one touch takes only one life; muerte turns it
             // back on.
-            other.gameObject.GetComponent<Collider2D>().enabled = false;
+            pezTocado = other.gameObject.GetComponent<Collider2D>();
+            pezTocado.enabled = false;
             Lava.sharedInstance.lavaReset();
             Invoke("muerte", .2f);
         }
