@@ -150,8 +150,7 @@ public class PlayerController : MonoBehaviour
         {
             coll.enabled = false;
             // Mathf.Clamp is given min 2.30 and max -2.38, with the smaller value second.
-            float TransformAux = Mathf.Clamp(transform.position.x,2.30f ,-2.38f);
-            transform.position = new Vector3(TransformAux, transform.position.y, transform.position.z);//Cuando está en los límites.
+            transform.position = new Vector3(Mathf.Clamp(transform.position.x,2.30f ,-2.38f), transform.position.y, transform.position.z);//Cuando está en los límites.
         }
         else
         {
@@ -161,8 +160,6 @@ public class PlayerController : MonoBehaviour
     }
     //PLataformas moviles.
     void OnCollisionStay2D(Collision2D other) {
-        Vector3 movemento = new Vector3(-1f, 0f, 0f);
-        Vector3 direccionAux = new Vector3(1f, 0f, 0f);
         // The player becomes a child of moving or spike platforms only when still vertically, so
         // it moves along with them but can still jump off.
         if (other.gameObject.CompareTag("PlataformaMovil") && rbdy.velocity.y == 0||other.gameObject.CompareTag("PlataformaPinchos") && rbdy.velocity.y == 0) {
