@@ -4,20 +4,20 @@ using UnityEngine;
 /// </summary>
 public class PezEnemigoADerecha : MonoBehaviour
 {
-    private Transform peces;
+    private Transform pezEnemigo;
     public float velocidad;
     void Awake()
     {
-        peces = GetComponent<Transform>();
+        pezEnemigo = GetComponent<Transform>();
     }
     void Update()
     {
         Vector3 startPosition = new Vector3(-8f, 0f, 0f);
         Vector3 direccion = new Vector3(1f, 0f, 0f);
-        peces.Translate(direccion * velocidad * Time.deltaTime);
-        if (peces.position.x > 4)
+        pezEnemigo.Translate(direccion * velocidad * Time.deltaTime);
+        if (pezEnemigo.position.x > 4)
         {
-            peces.Translate(startPosition);
+            pezEnemigo.Translate(startPosition);
         }
     }
 }
